@@ -355,7 +355,7 @@ namespace LorroRio
                                     break;
                                 case 3:
                                     RekordVAT.vatDokumentAtrybut vatDokumentAtrybut3 = new RekordVAT.vatDokumentAtrybut();
-                                    vatDokumentAtrybut3.symbol = "B_SPV_PROWIZJA";
+                                    vatDokumentAtrybut3.symbol = "B_MPV_PROWIZJA";
                                     source3.Add(vatDokumentAtrybut3);
                                     break;
                                 default:

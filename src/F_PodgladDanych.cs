@@ -24,9 +24,10 @@ namespace LorroRio
 			// added to the grid.
 			dgMain.AutoGenerateColumns = false;
 			
-			// inicjalizacja zbioru danych dla siatki
+			// inicjalizacja zbioru danych dla siatki; the navigator and the grid share one
+			// BindingSource over the view, so moving through records moves the grid
 			dvTable = new DataView(dataTable);
-			dgMain.DataSource = dvTable;
+			dgMain.DataSource = bindingNavi.BindingSource = new BindingSource(dvTable, null);
 
 			// ustawienia formatowania naglowkow
 			dgckwota_brutto.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
@@ -46,7 +47,7 @@ namespace LorroRio
 			List<string> lsTmpFields4Filter = new List<string>();
 			
 			// okreslenie pol, ktore beda widoczne
-			foreach (DataColumn dc1 in ((DataView)dgMain.DataSource).Table.Columns)
+			foreach (DataColumn dc1 in dvTable.Table.Columns)
 			{
 				// pola numeryczne
 				if (dc1.DataType == typeof(float) || dc1.DataType == typeof(double) || dc1.DataType == typeof(decimal)
@@ -78,7 +79,7 @@ namespace LorroRio
 			// Opens 20 pixels right of and below this form's top-left corner.
 			filterBuilder.Location = new System.Drawing.Point(base.Location.X + 20, base.Location.Y + 20);
 			filterBuilder.ShowDialog();
-			((DataView)dgMain.DataSource).RowFilter = filterBuilder.GetFiter();
+			dvTable.RowFilter = filterBuilder.GetFiter();
 		}
 
 		private void btnExit_Click(object sender, EventArgs e)
