@@ -7,7 +7,7 @@ bash stubs/SqlServer/start.sh || exit 1
 dotnet build tests/LorroRio.Tests -v q --nologo || exit 1
 runner=$(ls -d ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48)/xunit.console.exe
 out=$(mktemp)
-xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" tests/LorroRio.Tests/bin/Debug/net48/LorroRio.Tests.dll -parallel none 2>&1 | tee "$out"
+timeout 1500 xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" tests/LorroRio.Tests/bin/Debug/net48/LorroRio.Tests.dll -parallel none 2>&1 | tee "$out"
 rc=${PIPESTATUS[0]}
 read -r total errors failed skipped < <(sed -n 's/.*Total: \([0-9]*\), Errors: \([0-9]*\), Failed: \([0-9]*\), Skipped: \([0-9]*\).*/\1 \2 \3 \4/p' "$out" | tail -1)
 rm -f "$out"
