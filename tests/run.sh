@@ -3,7 +3,7 @@
 # and Xvfb. Closes with "N passed, N failed"; exits non-zero when a test fails.
 set -uo pipefail
 cd "$(dirname "$0")/.."
-bash stubs/SqlServer/start.sh || exit 1
+bash stubs/SqlServer/start.sh fresh || exit 1
 dotnet build tests/LorroRio.Tests -v q --nologo || exit 1
 runner=$(ls -d ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48)/xunit.console.exe
 out=$(mktemp)
