@@ -70,12 +70,15 @@ namespace LorroRio.Tests
         [Fact]
         public void WrongPasswordShowsTheServersMessageAndTheDialogStays()
         {
+            string message = null;
             using (F_Login login = new F_Login())
-            using (DialogScript script = new DialogScript(Ui.Answer(DialogResult.OK)))
+            using (DialogScript script = new DialogScript(f => { message = Ui.Field<string>(f, "msgbox_text"); f.DialogResult = DialogResult.OK; }))
             {
                 login.Show();
                 LogIn("zle")(login);
                 Assert.Equal(new[] { "Logowanie" }, script.Titles);
+                Assert.Contains("Login failed for user 'demo'", message);
+                Assert.Contains("password authentication failed", message);
                 Assert.NotEqual(DialogResult.OK, login.DialogResult);
                 Assert.Null(login.ConnString);
                 Assert.True(login.Visible);
