@@ -47,27 +47,19 @@ namespace lanroVio
 
         public static bool OpenSQLDataTable(string sql, out DataTable table)
         {
-            table = new DataTable();
-            return Fill(sql, table, null);
+            DataSet dataSet;
+            bool ok = OpenSQLDataSet(sql, out dataSet);
+            table = dataSet.Tables.Count > 0 ? dataSet.Tables[0] : new DataTable();
+            return ok;
         }
 
         public static bool OpenSQLDataSet(string sql, out DataSet dataSet)
         {
             dataSet = new DataSet();
-            return Fill(sql, null, dataSet);
-        }
-
-        private static bool Fill(string sql, DataTable table, DataSet dataSet)
-        {
             try
             {
                 using (SqlDataAdapter adapter = new SqlDataAdapter(sql, connection))
-                {
-                    if (table != null)
-                        adapter.Fill(table);
-                    else
-                        adapter.Fill(dataSet);
-                }
+                    adapter.Fill(dataSet);
                 return true;
             }
             catch (Exception ex)
