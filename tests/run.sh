@@ -5,7 +5,7 @@ set -uo pipefail
 cd "$(dirname "$0")/.."
 bash stubs/SqlServer/start.sh fresh || exit 1
 dotnet build tests/LorroRio.Tests -v q --nologo || exit 1
-runner=$(ls -d ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48)/xunit.console.exe
+runner=${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe
 out=$(mktemp)
 timeout 1500 xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" tests/LorroRio.Tests/bin/Debug/net48/LorroRio.Tests.dll -parallel none 2>&1 | tee "$out"
 rc=${PIPESTATUS[0]}
