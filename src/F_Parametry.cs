@@ -44,7 +44,7 @@ namespace LorroRio
             foreach (Control c in tabPgFK.Controls)
                 if (c is GroupBox)
                     foreach (Control cInGB in c.Controls)
-                        if (cInGB.Tag != null)
+                        if (cInGB is gnCommonControls.gnTextBoxCtrl && cInGB.Tag != null)
                             formSettings.SetUsersVarsText(lanroVio.CommonInfo.ModuleName, lanroVio.CommonInfo.LoginName, "RENRONEX-FK -> Rekord", Convert.ToString(((gnCommonControls.gnTextBoxCtrl)cInGB).Tag), lanroVio.CommonInfo.ConnectionString, ((gnCommonControls.gnTextBoxCtrl)cInGB).Text);
 
             formSettings.SetUsersVarsText(lanroVio.CommonInfo.ModuleName, lanroVio.CommonInfo.LoginName, "RENRONEX-OB -> Rekord", Convert.ToString(tbJednMag.Tag), lanroVio.CommonInfo.ConnectionString, tbJednMag.Text);

@@ -115,6 +115,8 @@ namespace LorroRio.Tests
                 jednMag.Text = " 3,x,-1,12";
                 Ui.Call(jednMag, "OnLeave", EventArgs.Empty);
                 Assert.Equal("3,12", jednMag.Text);
+                // A tagged control on the FK tab that is not a text box is passed over by save, as by load.
+                Ui.Field<GroupBox>(parametry, "gbGrupyVAT").Controls.Add(new CheckBox { Tag = "Z9" });
                 Ui.Click(parametry, "Zapisz");
             }
             using (F_Parametry parametry = new F_Parametry())
