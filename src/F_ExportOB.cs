@@ -141,7 +141,8 @@ namespace LorroRio
             Decimal num2 = Decimal.Zero;
             Decimal num3 = Decimal.Zero;
             // Disabled so a second click cannot start another export while DoEvents below pumps
-            // messages; it is re-enabled on the empty-result path and after either output.
+            // messages; it is re-enabled after a failed query, on the empty-result path and after
+            // either output.
             this.btnGeneruj.Enabled = false;
             string selectStatement;
             if (_wersjaObortu == WersjaObrotu.DELPHI)
@@ -163,7 +164,10 @@ namespace LorroRio
 
             this.vatRecords = new DataSet();
             if(!CommonInfo.OpenSQLDataSet( selectStatement, out this.vatRecords))
+            {
+                this.btnGeneruj.Enabled = true;
                 return;
+            }
             this.progressBar.Value = 0;
             this.progressBar.Maximum = this.vatRecords.Tables[0].Rows.Count;
             // No documents in the month: the user is told and nothing is written.
