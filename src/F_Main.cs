@@ -17,8 +17,8 @@ namespace LorroRio
             // with dashes.
             System.Globalization.CultureInfo ci = (System.Globalization.CultureInfo)System.Globalization.CultureInfo.CurrentCulture.Clone();
             ci.DateTimeFormat.DateSeparator = "-";
-            ci.DateTimeFormat.LongDatePattern = "dd-MM-yyyy hh:mm:ss";
-            ci.DateTimeFormat.FullDateTimePattern = "dd-MM-yyyy hh:mm:ss";
+            ci.DateTimeFormat.LongDatePattern = "dd-MM-yyyy HH:mm:ss";
+            ci.DateTimeFormat.FullDateTimePattern = "dd-MM-yyyy HH:mm:ss";
             ci.DateTimeFormat.ShortDatePattern = "dd-MM-yyyy";
             System.Threading.Thread.CurrentThread.CurrentCulture = ci;
             System.Threading.Thread.CurrentThread.CurrentUICulture = ci;
