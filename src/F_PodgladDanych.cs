@@ -80,6 +80,7 @@ namespace LorroRio
 			filterBuilder.Location = new System.Drawing.Point(base.Location.X + 20, base.Location.Y + 20);
 			filterBuilder.ShowDialog();
 			dvTable.RowFilter = filterBuilder.GetFiter();
+			filterBuilder.Dispose();
 		}
 
 		private void btnExit_Click(object sender, EventArgs e)
