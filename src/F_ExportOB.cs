@@ -29,7 +29,7 @@ namespace LorroRio
             CSHARP
         }
         private FormSettingStore formSettings;
-        private F_ExportOB.WersjaObrotu _wersjaObortu;
+        private WersjaObrotu _wersjaObrotu;
         private IContainer components;
         private Label lblOdDnia;
         private Button btnExit;
@@ -60,10 +60,10 @@ namespace LorroRio
         /// The layout version is fixed for the life of the form; settings are stored under the
         /// form's Name, so InitializeComponent must run first to set it.
         /// </summary>
-        public F_ExportOB(F_ExportOB.WersjaObrotu wersjaObrotu)
+        public F_ExportOB(WersjaObrotu wersjaObrotu)
         {
             this.InitializeComponent();
-            this._wersjaObortu = wersjaObrotu;
+            this._wersjaObrotu = wersjaObrotu;
             this.formSettings = new FormSettingStore(this.Name);
         }
 
@@ -145,7 +145,7 @@ namespace LorroRio
             // either output.
             this.btnGeneruj.Enabled = false;
             string selectStatement;
-            if (_wersjaObortu == WersjaObrotu.DELPHI)
+            if (_wersjaObrotu == WersjaObrotu.DELPHI)
             {
                 // The customer is the payer when the recipient has one, otherwise the recipient
                 // itself; corrections (type containing "KOR") take the issue date as VAT date,
@@ -218,7 +218,7 @@ namespace LorroRio
                         Decimal num7 = Decimal.Zero;
                         List<RekordVAT.vatDokumentStawka> source4 = new List<RekordVAT.vatDokumentStawka>();
                         int num8;
-                        if (_wersjaObortu == WersjaObrotu.DELPHI)
+                        if (_wersjaObrotu == WersjaObrotu.DELPHI)
                         {
                             // 1 when the type contains "PAR"; for such documents the procedures
                             // are called with that flag and the WN and WB columns are read the
@@ -395,7 +395,7 @@ namespace LorroRio
                             vatDokumentAtrybut.symbol = "I_63";
                             source3.Add(vatDokumentAtrybut);
                         }
-                        if (_wersjaObortu != WersjaObrotu.DELPHI)
+                        if (_wersjaObrotu != WersjaObrotu.DELPHI)
                         {
                             // FMA and KMA documents get the MR_UZ marker.
                             if ( (string)this.vatRecords.Tables[0].Rows[index]["Typ"] == "FMA" || (string)this.vatRecords.Tables[0].Rows[index]["Typ"] == "KMA" )
