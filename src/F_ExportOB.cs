@@ -112,9 +112,9 @@ namespace LorroRio
         private void GenerateRegistersVAT()
         {
             this.dtWynikEksportu = new DataTable();
-            DataTable dataTable1 = new DataTable();
-            DataTable dataTable2 = new DataTable();
-            DataTable dataTable3 = new DataTable();
+            DataTable stawkiVAT = new DataTable();
+            DataTable pozycje = new DataTable();
+            DataTable kodyGTU = new DataTable();
             DataColumn column1 = new DataColumn("data_faktury", typeof(DateTime));
             column1.Caption = "Data faktury";
             this.dtWynikEksportu.Columns.Add(column1);
@@ -136,10 +136,10 @@ namespace LorroRio
             // Always the first day of the chosen month; the queries use it and the day before the
             // next month's first, e.g. February 2024 gives 20240201 to 20240229, so month length
             // and leap years come out right.
-            DateTime dateTime1 = new DateTime(((DateTime)this.dtpOkresSpr.Value).Year, ((DateTime)this.dtpOkresSpr.Value).Month, 1);
-            Decimal num1 = Decimal.Zero;
-            Decimal num2 = Decimal.Zero;
-            Decimal num3 = Decimal.Zero;
+            DateTime poczatekMiesiaca = new DateTime(((DateTime)this.dtpOkresSpr.Value).Year, ((DateTime)this.dtpOkresSpr.Value).Month, 1);
+            Decimal sumaBrutto = Decimal.Zero;
+            Decimal sumaNetto = Decimal.Zero;
+            Decimal sumaVat = Decimal.Zero;
             // Disabled so a second click cannot start another export while DoEvents below pumps
             // messages; it is re-enabled after a failed query, on the empty-result path and after
             // either output.
@@ -151,7 +151,7 @@ namespace LorroRio
                 // itself; corrections (type containing "KOR") take the issue date as VAT date,
                 // other documents the sale date. Receipts are excluded and the month filter is on
                 // the sale date.
-                selectStatement = string.Format("select\tSP.UID, SP.Typ, SP.DataWystawienia AS data_faktury, CASE WHEN CHARINDEX('KOR',SP.Typ) > 0 THEN SP.DataWystawienia ELSE SP.DataSprzedazy END AS data_vat, SP.DataSprzedazy as data_zs,\r\n                                    \t\t    ISNULL(SP.Prefix,'')+CAST(SP.NrDokumentu AS VARCHAR)+ISNULL(SP.Suffix,'') AS numer, SP.NrDokumentu,\r\n\t\t                                        KL.NIP_BEZ AS k_nip, KL.Nazwa_Firmy AS k_nazwa, KR.Nazwa AS k_kraj, KL.Kod_Pocztowy AS k_kod_pocztowy,\r\n\t\t                                        KL.Miasto as k_miasto, KL.Ulica as k_ulica, 0 AS SW, 0 AS EE, KL.PodmPow AS TP, SP.PP, 0 AS TransBonu, 0 AS TransTroj, 0 AS ProcCelna \r\n                                                from tblDokSprzedazy SP\r\n                                                INNER JOIN tblKlienci KL ON KL.IDOdbiorcy = (SELECT ISNULL(IDPlatnika, IDOdbiorcy) FROM tblKlienci WHERE IDOdbiorcy = SP.IDOdbiorcy)\r\n                                                INNER JOIN tslKraje KR ON KR.IDKraju = KL.IDKraju\r\n                                                WHERE SP.NrMag={0} AND SP.Typ NOT IN ('Paragon', 'KorPar') AND SP.DataSprzedazy BETWEEN '{1}' AND '{2}' ORDER BY SP.Typ, SP.NrDokumentu", Convert.ToInt16(this.cbMagazyn.SelectedValue), dateTime1.ToString("yyyyMMdd"), dateTime1.AddMonths(1).AddDays(-1.0).ToString("yyyyMMdd"));
+                selectStatement = string.Format("select\tSP.UID, SP.Typ, SP.DataWystawienia AS data_faktury, CASE WHEN CHARINDEX('KOR',SP.Typ) > 0 THEN SP.DataWystawienia ELSE SP.DataSprzedazy END AS data_vat, SP.DataSprzedazy as data_zs,\r\n                                    \t\t    ISNULL(SP.Prefix,'')+CAST(SP.NrDokumentu AS VARCHAR)+ISNULL(SP.Suffix,'') AS numer, SP.NrDokumentu,\r\n\t\t                                        KL.NIP_BEZ AS k_nip, KL.Nazwa_Firmy AS k_nazwa, KR.Nazwa AS k_kraj, KL.Kod_Pocztowy AS k_kod_pocztowy,\r\n\t\t                                        KL.Miasto as k_miasto, KL.Ulica as k_ulica, 0 AS SW, 0 AS EE, KL.PodmPow AS TP, SP.PP, 0 AS TransBonu, 0 AS TransTroj, 0 AS ProcCelna \r\n                                                from tblDokSprzedazy SP\r\n                                                INNER JOIN tblKlienci KL ON KL.IDOdbiorcy = (SELECT ISNULL(IDPlatnika, IDOdbiorcy) FROM tblKlienci WHERE IDOdbiorcy = SP.IDOdbiorcy)\r\n                                                INNER JOIN tslKraje KR ON KR.IDKraju = KL.IDKraju\r\n                                                WHERE SP.NrMag={0} AND SP.Typ NOT IN ('Paragon', 'KorPar') AND SP.DataSprzedazy BETWEEN '{1}' AND '{2}' ORDER BY SP.Typ, SP.NrDokumentu", Convert.ToInt16(this.cbMagazyn.SelectedValue), poczatekMiesiaca.ToString("yyyyMMdd"), poczatekMiesiaca.AddMonths(1).AddDays(-1.0).ToString("yyyyMMdd"));
             }
             else
             {
@@ -159,7 +159,7 @@ namespace LorroRio
                 // month filter uses the same issue-or-delivery date as data_vat, so a correction
                 // falls in the month it was issued. Types flagged PomijacWAnalizie and the PPA and
                 // KPA types are left out.
-                selectStatement = string.Format("SELECT\tSP.ID, SP.Typ, SP.DataWystawienia AS data_faktury, CASE WHEN TDS.Korekta=1 THEN SP.DataWystawienia ELSE SP.DataDostawy END AS data_vat, SP.DataDostawy AS data_zs,\r\n\t\t                                SP.NrDokum AS numer, SP.NrDokum AS NrDokumentu, TDS.Korekta, TDS.ZawszeOdBrutto, \r\n\t\t                                KL.NIP_BEZ AS k_nip, KL.Nazwa_Firmy AS k_nazwa, KR.Nazwa AS k_kraj, KL.Kod_Pocztowy AS k_kod_pocztowy,\r\n\t\t                                KL.Miasto as k_miasto, KL.Ulica as k_ulica, SP.SW, SP.EE, KL.PodmPow AS TP, SP.PP, SP.TransBonu, SP.TransTroj, SP.ProcCelna \r\n\t\t                                FROM tblDokSprz SP\r\n\t\t                                INNER JOIN tblKlienci KL ON KL.IDOdbiorcy = SP.IDPlatnika\r\n                                        INNER JOIN tslKraje KR ON KR.IDKraju = KL.IDKraju\r\n\t\t                                INNER JOIN dbo.Fn_TypyDokSprz() TDS ON TDS.Typ = Sp.Typ\r\n                                        WHERE SP.Nr_Mag={0} AND SP.Typ NOT IN ('PPA', 'KPA') AND TDS.PomijacWAnalizie=0 AND CASE WHEN TDS.Korekta = 1 then SP.DataWystawienia\r\n\t\t\t\t\t\t\t\t\t\t\t\tELSE SP.DataDostawy END  BETWEEN '{1}' AND '{2}' ORDER BY SP.Typ, SP.NrDokum", Convert.ToInt16(this.cbMagazyn.SelectedValue), dateTime1.ToString("yyyyMMdd"), dateTime1.AddMonths(1).AddDays(-1.0).ToString("yyyyMMdd"));
+                selectStatement = string.Format("SELECT\tSP.ID, SP.Typ, SP.DataWystawienia AS data_faktury, CASE WHEN TDS.Korekta=1 THEN SP.DataWystawienia ELSE SP.DataDostawy END AS data_vat, SP.DataDostawy AS data_zs,\r\n\t\t                                SP.NrDokum AS numer, SP.NrDokum AS NrDokumentu, TDS.Korekta, TDS.ZawszeOdBrutto, \r\n\t\t                                KL.NIP_BEZ AS k_nip, KL.Nazwa_Firmy AS k_nazwa, KR.Nazwa AS k_kraj, KL.Kod_Pocztowy AS k_kod_pocztowy,\r\n\t\t                                KL.Miasto as k_miasto, KL.Ulica as k_ulica, SP.SW, SP.EE, KL.PodmPow AS TP, SP.PP, SP.TransBonu, SP.TransTroj, SP.ProcCelna \r\n\t\t                                FROM tblDokSprz SP\r\n\t\t                                INNER JOIN tblKlienci KL ON KL.IDOdbiorcy = SP.IDPlatnika\r\n                                        INNER JOIN tslKraje KR ON KR.IDKraju = KL.IDKraju\r\n\t\t                                INNER JOIN dbo.Fn_TypyDokSprz() TDS ON TDS.Typ = Sp.Typ\r\n                                        WHERE SP.Nr_Mag={0} AND SP.Typ NOT IN ('PPA', 'KPA') AND TDS.PomijacWAnalizie=0 AND CASE WHEN TDS.Korekta = 1 then SP.DataWystawienia\r\n\t\t\t\t\t\t\t\t\t\t\t\tELSE SP.DataDostawy END  BETWEEN '{1}' AND '{2}' ORDER BY SP.Typ, SP.NrDokum", Convert.ToInt16(this.cbMagazyn.SelectedValue), poczatekMiesiaca.ToString("yyyyMMdd"), poczatekMiesiaca.AddMonths(1).AddDays(-1.0).ToString("yyyyMMdd"));
             }
 
             this.vatRecords = new DataSet();
@@ -186,12 +186,12 @@ namespace LorroRio
                     rekordVat.miesiac = ((DateTime)this.dtpOkresSpr.Value).Month.ToString();
                     rekordVat.rok = ((DateTime)this.dtpOkresSpr.Value).Year.ToString();
                     rekordVat.status_vat = "1";
-                    List<vatDokument> source1 = new List<vatDokument>();
+                    List<vatDokument> dokumentList = new List<vatDokument>();
                     for (int index = 0; index < this.vatRecords.Tables[0].Rows.Count; ++index)
                     {
                         vatDokument vatDokument = new vatDokument();
-                        List<vatDokumentScenariusz> source2 = new List<vatDokumentScenariusz>();
-                        List<RekordVAT.vatDokumentAtrybut> source3 = new List<RekordVAT.vatDokumentAtrybut>();
+                        List<vatDokumentScenariusz> scenariuszList = new List<vatDokumentScenariusz>();
+                        List<RekordVAT.vatDokumentAtrybut> atrybutyList = new List<RekordVAT.vatDokumentAtrybut>();
                         vatDokument.data_faktury = ((DateTime)this.vatRecords.Tables[0].Rows[index]["data_faktury"]).ToString("yyyy-MM-dd");
                         if (this.vatRecords.Tables[0].Rows[index]["data_vat"] != DBNull.Value)
                             vatDokument.data_vat = ((DateTime)this.vatRecords.Tables[0].Rows[index]["data_vat"]).ToString("yyyy-MM-dd");
@@ -213,107 +213,107 @@ namespace LorroRio
                         dokumentScenariusz.total_pre_wss = Decimal.Zero;
                         dokumentScenariusz.rejestr_symbol = "01";
                         vatDokument.przedmiot_uslugi = string.Empty;
-                        Decimal num5 = Decimal.Zero;
-                        Decimal num6 = Decimal.Zero;
-                        Decimal num7 = Decimal.Zero;
-                        List<RekordVAT.vatDokumentStawka> source4 = new List<RekordVAT.vatDokumentStawka>();
-                        int num8;
+                        Decimal dokNetto = Decimal.Zero;
+                        Decimal dokBrutto = Decimal.Zero;
+                        Decimal dokVat = Decimal.Zero;
+                        List<RekordVAT.vatDokumentStawka> stawkiList = new List<RekordVAT.vatDokumentStawka>();
+                        int zawszeOdBrutto;
                         if (_wersjaObrotu == WersjaObrotu.DELPHI)
                         {
                             // 1 when the type contains "PAR"; for such documents the procedures
                             // are called with that flag and the WN and WB columns are read the
                             // other way round below.
-                            int num9 = ((string) vatRecords.Tables[0].Rows[index]["Typ"]).ToUpper().Contains("PAR") ? 1 : 0;
+                            int paragon = ((string) vatRecords.Tables[0].Rows[index]["Typ"]).ToUpper().Contains("PAR") ? 1 : 0;
                             // Its result is not read; it is executed before the VAT summary is
                             // fetched for the same document.
-                            CommonInfo.ExecuteNonQuerySQL(string.Format("exec rp_DokSprzedazy_szcz '{0}', {1}, 0, 1", ((string) vatRecords.Tables[0].Rows[index]["UID"]).Replace("'", "''"), num9));
-                            CommonInfo.OpenSQLDataTable(string.Format("exec rp_DokSprzedazy_VAT '{0}', {1}, 0, 0", ((string) vatRecords.Tables[0].Rows[index]["UID"]).Replace("'", "''"), num9), out dataTable1);
-                            for (int index1 = 0; index1 < dataTable1.Rows.Count; ++index1)
+                            CommonInfo.ExecuteNonQuerySQL(string.Format("exec rp_DokSprzedazy_szcz '{0}', {1}, 0, 1", ((string) vatRecords.Tables[0].Rows[index]["UID"]).Replace("'", "''"), paragon));
+                            CommonInfo.OpenSQLDataTable(string.Format("exec rp_DokSprzedazy_VAT '{0}', {1}, 0, 0", ((string) vatRecords.Tables[0].Rows[index]["UID"]).Replace("'", "''"), paragon), out stawkiVAT);
+                            for (int index1 = 0; index1 < stawkiVAT.Rows.Count; ++index1)
                             {
-                                RekordVAT.vatDokumentStawka vatDokumentStawka1 = new RekordVAT.vatDokumentStawka();
+                                RekordVAT.vatDokumentStawka stawka = new RekordVAT.vatDokumentStawka();
                                 
-                                vatDokumentStawka1.symbol = (dataTable1.Rows[index1]["VAT"] as string ?? string.Empty).ToUpper().Trim();
-                                int result2 = 0;
+                                stawka.symbol = (stawkiVAT.Rows[index1]["VAT"] as string ?? string.Empty).ToUpper().Trim();
+                                int liczba = 0;
                                 // Numeric rate symbols are padded to two digits, so "5" becomes
                                 // "05" and "23" stays "23"; text symbols such as "ZW" are kept
                                 // upper-cased and trimmed.
-                                if (Int32.TryParse(vatDokumentStawka1.symbol, out result2))
+                                if (Int32.TryParse(stawka.symbol, out liczba))
                                 {
-                                    vatDokumentStawka1.symbol = result2.ToString("00");
+                                    stawka.symbol = liczba.ToString("00");
                                 }
                                         // With the flag at 0, net comes from WN and gross from WB;
                                         // with the flag at 1 the columns are swapped. VAT is
                                         // always gross minus net.
-                                        if (num9 == 0)
+                                        if (paragon == 0)
                                         {
-                                            vatDokumentStawka1.kwota_netto = (Decimal) dataTable1.Rows[index1]["WN"];
-                                            vatDokumentStawka1.kwota_brutto = (Decimal) dataTable1.Rows[index1]["WB"];
+                                            stawka.kwota_netto = (Decimal) stawkiVAT.Rows[index1]["WN"];
+                                            stawka.kwota_brutto = (Decimal) stawkiVAT.Rows[index1]["WB"];
                                         }
                                         else
                                         {
-                                            vatDokumentStawka1.kwota_netto = (Decimal) dataTable1.Rows[index1]["WB"];
-                                            vatDokumentStawka1.kwota_brutto = (Decimal) dataTable1.Rows[index1]["WN"];
+                                            stawka.kwota_netto = (Decimal) stawkiVAT.Rows[index1]["WB"];
+                                            stawka.kwota_brutto = (Decimal) stawkiVAT.Rows[index1]["WN"];
                                         }
-                                        vatDokumentStawka1.kwota_vat = vatDokumentStawka1.kwota_brutto - vatDokumentStawka1.kwota_netto;
-                                        num5 += vatDokumentStawka1.kwota_netto;
-                                        num6 += vatDokumentStawka1.kwota_brutto;
-                                        num7 += vatDokumentStawka1.kwota_vat;
-                                        source4.Add(vatDokumentStawka1);
+                                        stawka.kwota_vat = stawka.kwota_brutto - stawka.kwota_netto;
+                                        dokNetto += stawka.kwota_netto;
+                                        dokBrutto += stawka.kwota_brutto;
+                                        dokVat += stawka.kwota_vat;
+                                        stawkiList.Add(stawka);
                             }
                         }
                         else
                         {
-                            num8 = (bool)vatRecords.Tables[0].Rows[index]["ZawszeOdBrutto"] ? 1 : 0;
-                            bool flag = (bool) this.vatRecords.Tables[0].Rows[index]["korekta"];
-                            CommonInfo.OpenSQLDataTable(string.Format("exec sp_DokSprzSzcz_VAT {0}", (int) this.vatRecords.Tables[0].Rows[index]["ID"]), out dataTable1);
+                            zawszeOdBrutto = (bool)vatRecords.Tables[0].Rows[index]["ZawszeOdBrutto"] ? 1 : 0;
+                            bool korekta = (bool) this.vatRecords.Tables[0].Rows[index]["korekta"];
+                            CommonInfo.OpenSQLDataTable(string.Format("exec sp_DokSprzSzcz_VAT {0}", (int) this.vatRecords.Tables[0].Rows[index]["ID"]), out stawkiVAT);
                             // For FZA and RZA types only rate rows with FaZal set are exported;
                             // for all other types every rate row is taken.
                             bool isKoszt = ((string) this.vatRecords.Tables[0].Rows[index]["Typ"]).ToUpper().Contains("FZA") ||
                                                ((string) this.vatRecords.Tables[0].Rows[index]["Typ"]).ToUpper().Contains("RZA");
-                            for (int index1 = 0; index1 < dataTable1.Rows.Count; ++index1)
+                            for (int index1 = 0; index1 < stawkiVAT.Rows.Count; ++index1)
                             {
-                                if (!isKoszt || (bool)dataTable1.Rows[index1]["FaZal"])
+                                if (!isKoszt || (bool)stawkiVAT.Rows[index1]["FaZal"])
                                 {
-                                    RekordVAT.vatDokumentStawka vatDokumentStawka1 = new RekordVAT.vatDokumentStawka();
-                                    vatDokumentStawka1.symbol = (dataTable1.Rows[index1]["VAT"] as string ?? string.Empty).ToUpper().Trim();
-                                    int result2 = 0;
-                                    if (Int32.TryParse(vatDokumentStawka1.symbol, out result2))
+                                    RekordVAT.vatDokumentStawka stawka = new RekordVAT.vatDokumentStawka();
+                                    stawka.symbol = (stawkiVAT.Rows[index1]["VAT"] as string ?? string.Empty).ToUpper().Trim();
+                                    int liczba = 0;
+                                    if (Int32.TryParse(stawka.symbol, out liczba))
                                     {
-                                        vatDokumentStawka1.symbol = result2.ToString("00");
+                                        stawka.symbol = liczba.ToString("00");
                                     }
-                                    vatDokumentStawka1.kwota_netto = (Decimal)dataTable1.Rows[index1]["Wartosc"];
-                                    vatDokumentStawka1.kwota_brutto = (Decimal)dataTable1.Rows[index1]["WartoscZVAT"];
-                                    vatDokumentStawka1.kwota_vat = vatDokumentStawka1.kwota_brutto - vatDokumentStawka1.kwota_netto;
-                                    num5 += vatDokumentStawka1.kwota_netto;
-                                    num6 += vatDokumentStawka1.kwota_brutto;
-                                    num7 += vatDokumentStawka1.kwota_vat;
+                                    stawka.kwota_netto = (Decimal)stawkiVAT.Rows[index1]["Wartosc"];
+                                    stawka.kwota_brutto = (Decimal)stawkiVAT.Rows[index1]["WartoscZVAT"];
+                                    stawka.kwota_vat = stawka.kwota_brutto - stawka.kwota_netto;
+                                    dokNetto += stawka.kwota_netto;
+                                    dokBrutto += stawka.kwota_brutto;
+                                    dokVat += stawka.kwota_vat;
                                     // For a correction the exported amount is the change: current
                                     // minus previous. E.g. now 100.00 net / 123.00 gross, before
                                     // 80.00 / 98.40 gives 20.00 / 24.60, and VAT 23.00 + (80.00 -
                                     // 98.40) = 4.60. The document totals get the same adjustment.
-                                    if (flag)
+                                    if (korekta)
                                     {
-                                        vatDokumentStawka1.kwota_netto += -(Decimal)dataTable1.Rows[index1]["WartoscBylo"];
-                                        vatDokumentStawka1.kwota_brutto += -(Decimal)dataTable1.Rows[index1]["WartoscZVATBylo"];
-                                        vatDokumentStawka1.kwota_vat += (Decimal) dataTable1.Rows[index1]["WartoscBylo"] -
-                                                            (Decimal) dataTable1.Rows[index1]["WartoscZVATBylo"];
-                                        num5 += -(Decimal)dataTable1.Rows[index1]["WartoscBylo"];
-                                        num6 += -(Decimal)dataTable1.Rows[index1]["WartoscZVATBylo"];
-                                        num7 += (Decimal)dataTable1.Rows[index1]["WartoscBylo"] - (Decimal)dataTable1.Rows[index1]["WartoscZVATBylo"];
+                                        stawka.kwota_netto += -(Decimal)stawkiVAT.Rows[index1]["WartoscBylo"];
+                                        stawka.kwota_brutto += -(Decimal)stawkiVAT.Rows[index1]["WartoscZVATBylo"];
+                                        stawka.kwota_vat += (Decimal) stawkiVAT.Rows[index1]["WartoscBylo"] -
+                                                            (Decimal) stawkiVAT.Rows[index1]["WartoscZVATBylo"];
+                                        dokNetto += -(Decimal)stawkiVAT.Rows[index1]["WartoscBylo"];
+                                        dokBrutto += -(Decimal)stawkiVAT.Rows[index1]["WartoscZVATBylo"];
+                                        dokVat += (Decimal)stawkiVAT.Rows[index1]["WartoscBylo"] - (Decimal)stawkiVAT.Rows[index1]["WartoscZVATBylo"];
                                     }
-                                    source4.Add(vatDokumentStawka1);
+                                    stawkiList.Add(stawka);
                                 }
                                     
                             }
-                            dataTable3 = new DataTable();
+                            kodyGTU = new DataTable();
                             // Each distinct non-empty GTU code among the document's lines becomes
                             // one attribute, in alphabetical order.
-                            CommonInfo.OpenSQLDataTable(string.Format("select DISTINCT KO.GTU from tblDokSprzSzcz DS \r\nLEFT JOIN tblKartOp KO ON KO.WK = DS.WK AND KO.Indeks = DS.Indeks WHERE NULLIF(KO.GTU, '') IS NOT NULL AND DS.ID_DokSprz={0}\r\nORDER BY KO.GTU ", (int) this.vatRecords.Tables[0].Rows[index]["ID"]), out dataTable3);
-                            for (int index1 = 0; index1 < dataTable3.Rows.Count; ++index1)
+                            CommonInfo.OpenSQLDataTable(string.Format("select DISTINCT KO.GTU from tblDokSprzSzcz DS \r\nLEFT JOIN tblKartOp KO ON KO.WK = DS.WK AND KO.Indeks = DS.Indeks WHERE NULLIF(KO.GTU, '') IS NOT NULL AND DS.ID_DokSprz={0}\r\nORDER BY KO.GTU ", (int) this.vatRecords.Tables[0].Rows[index]["ID"]), out kodyGTU);
+                            for (int index1 = 0; index1 < kodyGTU.Rows.Count; ++index1)
                             {
                                 RekordVAT.vatDokumentAtrybut vatDokumentAtrybut = new RekordVAT.vatDokumentAtrybut();
-                                vatDokumentAtrybut.symbol = (string) dataTable3.Rows[index1]["GTU"];
-                                source3.Add(vatDokumentAtrybut);
+                                vatDokumentAtrybut.symbol = (string) kodyGTU.Rows[index1]["GTU"];
+                                atrybutyList.Add(vatDokumentAtrybut);
                             }
 
                             // SW, EE, TP, PP and TransBonu markers are read only for the CSHARP
@@ -322,27 +322,27 @@ namespace LorroRio
                             {
                                 RekordVAT.vatDokumentAtrybut vatDokumentAtrybut = new RekordVAT.vatDokumentAtrybut();
                                 vatDokumentAtrybut.symbol = "SW";
-                                source3.Add(vatDokumentAtrybut);
+                                atrybutyList.Add(vatDokumentAtrybut);
                             }
 
                             if (Convert.ToByte(this.vatRecords.Tables[0].Rows[index]["EE"]) == (byte) 1)
                             {
                                 RekordVAT.vatDokumentAtrybut vatDokumentAtrybut = new RekordVAT.vatDokumentAtrybut();
                                 vatDokumentAtrybut.symbol = "EE";
-                                source3.Add(vatDokumentAtrybut);
+                                atrybutyList.Add(vatDokumentAtrybut);
                             }
 
                             if (Convert.ToByte(this.vatRecords.Tables[0].Rows[index]["TP"]) == (byte) 1)
                             {
                                 RekordVAT.vatDokumentAtrybut vatDokumentAtrybut = new RekordVAT.vatDokumentAtrybut();
                                 vatDokumentAtrybut.symbol = "TP";
-                                source3.Add(vatDokumentAtrybut);
+                                atrybutyList.Add(vatDokumentAtrybut);
                             }
                             if (Convert.ToByte(this.vatRecords.Tables[0].Rows[index]["PP"]) == (byte)1)
                             {
                                 RekordVAT.vatDokumentAtrybut vatDokumentAtrybut = new RekordVAT.vatDokumentAtrybut();
                                 vatDokumentAtrybut.symbol = "MPP";
-                                source3.Add(vatDokumentAtrybut);
+                                atrybutyList.Add(vatDokumentAtrybut);
                             }
                             // TransBonu values other than 1, 2 and 3 add no marker.
                             switch (Convert.ToByte(this.vatRecords.Tables[0].Rows[index]["TransBonu"]))
@@ -350,17 +350,17 @@ namespace LorroRio
                                 case 1:
                                     RekordVAT.vatDokumentAtrybut vatDokumentAtrybut1 = new RekordVAT.vatDokumentAtrybut();
                                     vatDokumentAtrybut1.symbol = "B_SPV";
-                                    source3.Add(vatDokumentAtrybut1);
+                                    atrybutyList.Add(vatDokumentAtrybut1);
                                     break;
                                 case 2:
                                     RekordVAT.vatDokumentAtrybut vatDokumentAtrybut2 = new RekordVAT.vatDokumentAtrybut();
                                     vatDokumentAtrybut2.symbol = "B_SPV_DOSTAWA";
-                                    source3.Add(vatDokumentAtrybut2);
+                                    atrybutyList.Add(vatDokumentAtrybut2);
                                     break;
                                 case 3:
                                     RekordVAT.vatDokumentAtrybut vatDokumentAtrybut3 = new RekordVAT.vatDokumentAtrybut();
                                     vatDokumentAtrybut3.symbol = "B_MPV_PROWIZJA";
-                                    source3.Add(vatDokumentAtrybut3);
+                                    atrybutyList.Add(vatDokumentAtrybut3);
                                     break;
                                 default:
                                     break;
@@ -374,26 +374,26 @@ namespace LorroRio
                         {
                             RekordVAT.vatDokumentAtrybut vatDokumentAtrybut = new RekordVAT.vatDokumentAtrybut();
                             vatDokumentAtrybut.symbol = "TT_D";
-                            source3.Add(vatDokumentAtrybut);
+                            atrybutyList.Add(vatDokumentAtrybut);
                         }
                         else if (Convert.ToByte(this.vatRecords.Tables[0].Rows[index]["TransTroj"]) == (byte) 2)
                         {
                             RekordVAT.vatDokumentAtrybut vatDokumentAtrybut = new RekordVAT.vatDokumentAtrybut();
                             vatDokumentAtrybut.symbol = "TT_WNT";
-                            source3.Add(vatDokumentAtrybut);
+                            atrybutyList.Add(vatDokumentAtrybut);
                         }
 
                         if (Convert.ToByte(this.vatRecords.Tables[0].Rows[index]["ProcCelna"]) == (byte) 1)
                         {
                             RekordVAT.vatDokumentAtrybut vatDokumentAtrybut = new RekordVAT.vatDokumentAtrybut();
                             vatDokumentAtrybut.symbol = "I_42";
-                            source3.Add(vatDokumentAtrybut);
+                            atrybutyList.Add(vatDokumentAtrybut);
                         }
                         else if (Convert.ToByte(this.vatRecords.Tables[0].Rows[index]["ProcCelna"]) == (byte) 2)
                         {
                             RekordVAT.vatDokumentAtrybut vatDokumentAtrybut = new RekordVAT.vatDokumentAtrybut();
                             vatDokumentAtrybut.symbol = "I_63";
-                            source3.Add(vatDokumentAtrybut);
+                            atrybutyList.Add(vatDokumentAtrybut);
                         }
                         if (_wersjaObrotu != WersjaObrotu.DELPHI)
                         {
@@ -402,7 +402,7 @@ namespace LorroRio
                             {
                                 RekordVAT.vatDokumentAtrybut vatDokumentAtrybut = new RekordVAT.vatDokumentAtrybut();
                                 vatDokumentAtrybut.symbol = "MR_UZ";
-                                source3.Add(vatDokumentAtrybut);
+                                atrybutyList.Add(vatDokumentAtrybut);
                             }
                         }                        
                         vatDokumentKontrahent dokumentKontrahent = new vatDokumentKontrahent();
@@ -421,38 +421,38 @@ namespace LorroRio
                         if (dokumentKontrahent.nip.Equals(string.Empty))
                             dokumentKontrahent.nip = "BRAK";
                         vatDokument.kontrahent = dokumentKontrahent;
-                        dokumentScenariusz.kwota_netto = num5;
-                        dokumentScenariusz.kwota_brutto = num6;
-                        dokumentScenariusz.kwota_vat = num7;
-                        dokumentScenariusz.stawki = source4;
-                        source2.Add(dokumentScenariusz);
-                        vatDokument.scenariusz = source2;
+                        dokumentScenariusz.kwota_netto = dokNetto;
+                        dokumentScenariusz.kwota_brutto = dokBrutto;
+                        dokumentScenariusz.kwota_vat = dokVat;
+                        dokumentScenariusz.stawki = stawkiList;
+                        scenariuszList.Add(dokumentScenariusz);
+                        vatDokument.scenariusz = scenariuszList;
                         RekordVAT.vatAtrybutLista vatAtrybutLista = new RekordVAT.vatAtrybutLista();
                         // With no markers the list stays null, so XmlSerializer writes no atrybut
                         // elements for this document.
-                        if (source3.Count > 0)
-                            vatAtrybutLista.atrybut = source3;
+                        if (atrybutyList.Count > 0)
+                            vatAtrybutLista.atrybut = atrybutyList;
                         vatDokument.atrybuty = vatAtrybutLista;
-                        source1.Add(vatDokument);
+                        dokumentList.Add(vatDokument);
                         DataRow dataRow = this.dtWynikEksportu.NewRow();
                         dataRow["data_faktury"] = (object) (DateTime) this.vatRecords.Tables[0].Rows[index]["data_faktury"];
                         dataRow["numer"] = (object) vatDokument.numer;
                         dataRow["k_nazwa"] = (object) dokumentKontrahent.nazwa;
-                        dataRow["kwota_netto"] = (object) num5;
-                        dataRow["kwota_brutto"] = (object) num6;
-                        dataRow["kwota_vat"] = (object) num7;
+                        dataRow["kwota_netto"] = (object) dokNetto;
+                        dataRow["kwota_brutto"] = (object) dokBrutto;
+                        dataRow["kwota_vat"] = (object) dokVat;
                         this.dtWynikEksportu.Rows.Add(dataRow);
-                        // Grand totals: num1 is gross, num2 net, num3 VAT; the summary dialog
-                        // receives them as count, net, VAT, gross.
-                        num1 += num6;
-                        num2 += num5;
-                        num3 += num7;
+                        // Grand totals; the summary dialog receives them as count, net, VAT,
+                        // gross.
+                        sumaBrutto += dokBrutto;
+                        sumaNetto += dokNetto;
+                        sumaVat += dokVat;
                         this.progressBar.PerformStep();
                         // Keeps the progress bar repainting during the long loop on the UI thread.
                         System.Windows.Forms.Application.DoEvents();
                     }
 
-                    rekordVat.dokument = source1;
+                    rekordVat.dokument = dokumentList;
                     string setting = this.formSettings.GetSettingValue((Form) this, "PathToXML", Path.GetDirectoryName(Application.ExecutablePath));
                     this.dlgSave.InitialDirectory = setting;
                     this.dlgSave.FileName = string.Format("RejestrP88Obrot_{0}_{1}_{2}.xml", Convert.ToInt16(this.cbMagazyn.SelectedValue), this.cbMagazyn.Text, ((DateTime) this.dtpOkresSpr.Value).ToString("MM-yyyy"));
@@ -476,7 +476,7 @@ namespace LorroRio
                             }
                             // The summary is shown only after the file has been written; the
                             // document preview opens only when the summary closes with OK.
-                            using (F_RaportEksportu raportEksportu = new F_RaportEksportu(this.vatRecords.Tables[0].Rows.Count, num2, num3, num1))
+                            using (F_RaportEksportu raportEksportu = new F_RaportEksportu(this.vatRecords.Tables[0].Rows.Count, sumaNetto, sumaVat, sumaBrutto))
                             {
                                 if (raportEksportu.ShowDialog() == DialogResult.OK)
                                 {
@@ -505,17 +505,17 @@ namespace LorroRio
                 }
                 else
                 {
-                    string path1 = this.formSettings.GetSettingValue((Form) this, "PathToXML", Path.GetDirectoryName(Application.ExecutablePath));
-                    this.dlgSave.InitialDirectory = path1;
+                    string setting = this.formSettings.GetSettingValue((Form) this, "PathToXML", Path.GetDirectoryName(Application.ExecutablePath));
+                    this.dlgSave.InitialDirectory = setting;
                     this.dlgSave.FileName = string.Format("RejestrP88Obrot_{0}_{1}_{2}.txt", Convert.ToInt16(this.cbMagazyn.SelectedValue), this.cbMagazyn.Text, ((DateTime) this.dtpOkresSpr.Value).ToString("MM-yyyy"));
                     if (this.dlgSave.ShowDialog() == DialogResult.OK)
                     {
-                        if (path1 != Path.GetDirectoryName(this.dlgSave.FileName))
+                        if (setting != Path.GetDirectoryName(this.dlgSave.FileName))
                             this.formSettings.SetSettingValue((Form) this, "PathToXML", Path.GetDirectoryName(this.dlgSave.FileName));
-                        string path2 = this.dlgSave.FileName;
+                        string path = this.dlgSave.FileName;
                         try
                         {
-                            using (StreamWriter text = System.IO.File.CreateText(path2))
+                            using (StreamWriter text = System.IO.File.CreateText(path))
                             {
                                 // Text layout: one P header line, then per document an N line, its
                                 // S item lines and its V rate lines.
@@ -525,51 +525,51 @@ namespace LorroRio
                                     // 1 when the type contains "PAR"; it selects "B" instead of
                                     // "N" on the N line, the gross price columns on S lines and
                                     // swaps WN and WB as in the XML path.
-                                    int num7 = ((string) this.vatRecords.Tables[0].Rows[index1]["Typ"]).ToUpper().Contains("PAR") ? 1 : 0;
-                                    CommonInfo.OpenSQLDataTable(string.Format("exec rp_DokSprzedazy_szcz '{0}', {1}, 0, 0", ((string) this.vatRecords.Tables[0].Rows[index1]["UID"]).Replace("'", "''"), num7), out dataTable2);
-                                    CommonInfo.OpenSQLDataTable(string.Format("exec rp_DokSprzedazy_VAT '{0}', {1}, 0, 0", ((string) this.vatRecords.Tables[0].Rows[index1]["UID"]).Replace("'", "''"), num7), out dataTable1);
-                                    Decimal num5 = new Decimal();
-                                    Decimal num6 = new Decimal();
-                                    Decimal num8 = new Decimal();
-                                    for (int index2 = 0; index2 < dataTable1.Rows.Count; ++index2)
+                                    int paragon = ((string) this.vatRecords.Tables[0].Rows[index1]["Typ"]).ToUpper().Contains("PAR") ? 1 : 0;
+                                    CommonInfo.OpenSQLDataTable(string.Format("exec rp_DokSprzedazy_szcz '{0}', {1}, 0, 0", ((string) this.vatRecords.Tables[0].Rows[index1]["UID"]).Replace("'", "''"), paragon), out pozycje);
+                                    CommonInfo.OpenSQLDataTable(string.Format("exec rp_DokSprzedazy_VAT '{0}', {1}, 0, 0", ((string) this.vatRecords.Tables[0].Rows[index1]["UID"]).Replace("'", "''"), paragon), out stawkiVAT);
+                                    Decimal dokNetto = new Decimal();
+                                    Decimal dokBrutto = new Decimal();
+                                    Decimal dokVat = new Decimal();
+                                    for (int index2 = 0; index2 < stawkiVAT.Rows.Count; ++index2)
                                     {
-                                        if (num7 == 0)
+                                        if (paragon == 0)
                                         {
-                                            num5 += (Decimal) dataTable1.Rows[index2]["WN"];
-                                            num6 += (Decimal) dataTable1.Rows[index2]["WB"];
-                                            num8 += (Decimal) dataTable1.Rows[index2]["WB"] - (Decimal) dataTable1.Rows[index2]["WN"];
+                                            dokNetto += (Decimal) stawkiVAT.Rows[index2]["WN"];
+                                            dokBrutto += (Decimal) stawkiVAT.Rows[index2]["WB"];
+                                            dokVat += (Decimal) stawkiVAT.Rows[index2]["WB"] - (Decimal) stawkiVAT.Rows[index2]["WN"];
                                         }
                                         else
                                         {
-                                            num5 += (Decimal) dataTable1.Rows[index2]["WB"];
-                                            num6 += (Decimal) dataTable1.Rows[index2]["WN"];
-                                            num8 += (Decimal) dataTable1.Rows[index2]["WN"] - (Decimal) dataTable1.Rows[index2]["WB"];
+                                            dokNetto += (Decimal) stawkiVAT.Rows[index2]["WB"];
+                                            dokBrutto += (Decimal) stawkiVAT.Rows[index2]["WN"];
+                                            dokVat += (Decimal) stawkiVAT.Rows[index2]["WN"] - (Decimal) stawkiVAT.Rows[index2]["WB"];
                                         }
                                     }
                                     // Amounts use the invariant culture with two decimals, so the
                                     // separator is always a dot regardless of the Windows regional
                                     // settings; "K" marks types containing "KOR", otherwise "F".
-                                    text.WriteLine(string.Format("N|{0}|{1}|{2}|{3:dd-MM-yyyy}|{4:dd-MM-yyyy}|{5}|{6}|{7}|{8}|{9}|{10}|{11}|{12}|{13}", (((string) this.vatRecords.Tables[0].Rows[index1]["Typ"]).ToUpper().Contains("KOR") ? "K" : "F"), ((num7 == 1) ? "B" : "N"), (this.vatRecords.Tables[0].Rows[index1]["numer"] as string), ((DateTime) this.vatRecords.Tables[0].Rows[index1]["data_faktury"]), ((DateTime) this.vatRecords.Tables[0].Rows[index1]["data_vat"]), (this.vatRecords.Tables[0].Rows[index1]["k_nip"] as string), (this.vatRecords.Tables[0].Rows[index1]["k_nazwa"] as string), (this.vatRecords.Tables[0].Rows[index1]["k_kraj"] as string), (this.vatRecords.Tables[0].Rows[index1]["k_kod_pocztowy"] as string) ?? string.Empty, (this.vatRecords.Tables[0].Rows[index1]["k_miasto"] as string), (this.vatRecords.Tables[0].Rows[index1]["k_ulica"] as string) ?? string.Empty, num5.ToString("0.00", (IFormatProvider) System.Globalization.CultureInfo.InvariantCulture), ((Decimal) num8).ToString("0.00", (IFormatProvider) System.Globalization.CultureInfo.InvariantCulture), num6.ToString("0.00", (IFormatProvider) System.Globalization.CultureInfo.InvariantCulture)));
-                                    for (int index2 = 0; index2 < dataTable2.Rows.Count; ++index2)
-                                        text.WriteLine(string.Format("S|{0}|{1}|{2}|{3}|{4}|{5}|{6}|{7}|{8}", Convert.ToInt16(dataTable2.Rows[index2]["WK"]), dataTable2.Rows[index2]["Indeks"] as string, dataTable2.Rows[index2]["Nazwa"] as string, dataTable2.Rows[index2]["JM"] as string, Convert.ToInt16(dataTable2.Rows[index2]["WskaznikZmiany"]), Convert.ToDecimal(dataTable2.Rows[index2]["Ilosc"]).ToString("0.000", (IFormatProvider) System.Globalization.CultureInfo.InvariantCulture), (num7 == 1 ? Convert.ToDecimal(dataTable2.Rows[index2]["CenaRB"]).ToString("0.00", (IFormatProvider) System.Globalization.CultureInfo.InvariantCulture) : Convert.ToDecimal(dataTable2.Rows[index2]["CenaRN"]).ToString("0.00", (IFormatProvider) System.Globalization.CultureInfo.InvariantCulture)), (num7 == 1 ? Convert.ToDecimal(dataTable2.Rows[index2]["WTB"]).ToString("0.00", (IFormatProvider) System.Globalization.CultureInfo.InvariantCulture) : Convert.ToDecimal(dataTable2.Rows[index2]["WTN"]).ToString("0.00", (IFormatProvider) System.Globalization.CultureInfo.InvariantCulture)), dataTable2.Rows[index2]["VAT"] as string));
-                                    for (int index2 = 0; index2 < dataTable1.Rows.Count; ++index2)
+                                    text.WriteLine(string.Format("N|{0}|{1}|{2}|{3:dd-MM-yyyy}|{4:dd-MM-yyyy}|{5}|{6}|{7}|{8}|{9}|{10}|{11}|{12}|{13}", (((string) this.vatRecords.Tables[0].Rows[index1]["Typ"]).ToUpper().Contains("KOR") ? "K" : "F"), ((paragon == 1) ? "B" : "N"), (this.vatRecords.Tables[0].Rows[index1]["numer"] as string), ((DateTime) this.vatRecords.Tables[0].Rows[index1]["data_faktury"]), ((DateTime) this.vatRecords.Tables[0].Rows[index1]["data_vat"]), (this.vatRecords.Tables[0].Rows[index1]["k_nip"] as string), (this.vatRecords.Tables[0].Rows[index1]["k_nazwa"] as string), (this.vatRecords.Tables[0].Rows[index1]["k_kraj"] as string), (this.vatRecords.Tables[0].Rows[index1]["k_kod_pocztowy"] as string) ?? string.Empty, (this.vatRecords.Tables[0].Rows[index1]["k_miasto"] as string), (this.vatRecords.Tables[0].Rows[index1]["k_ulica"] as string) ?? string.Empty, dokNetto.ToString("0.00", (IFormatProvider) System.Globalization.CultureInfo.InvariantCulture), ((Decimal) dokVat).ToString("0.00", (IFormatProvider) System.Globalization.CultureInfo.InvariantCulture), dokBrutto.ToString("0.00", (IFormatProvider) System.Globalization.CultureInfo.InvariantCulture)));
+                                    for (int index2 = 0; index2 < pozycje.Rows.Count; ++index2)
+                                        text.WriteLine(string.Format("S|{0}|{1}|{2}|{3}|{4}|{5}|{6}|{7}|{8}", Convert.ToInt16(pozycje.Rows[index2]["WK"]), pozycje.Rows[index2]["Indeks"] as string, pozycje.Rows[index2]["Nazwa"] as string, pozycje.Rows[index2]["JM"] as string, Convert.ToInt16(pozycje.Rows[index2]["WskaznikZmiany"]), Convert.ToDecimal(pozycje.Rows[index2]["Ilosc"]).ToString("0.000", (IFormatProvider) System.Globalization.CultureInfo.InvariantCulture), (paragon == 1 ? Convert.ToDecimal(pozycje.Rows[index2]["CenaRB"]).ToString("0.00", (IFormatProvider) System.Globalization.CultureInfo.InvariantCulture) : Convert.ToDecimal(pozycje.Rows[index2]["CenaRN"]).ToString("0.00", (IFormatProvider) System.Globalization.CultureInfo.InvariantCulture)), (paragon == 1 ? Convert.ToDecimal(pozycje.Rows[index2]["WTB"]).ToString("0.00", (IFormatProvider) System.Globalization.CultureInfo.InvariantCulture) : Convert.ToDecimal(pozycje.Rows[index2]["WTN"]).ToString("0.00", (IFormatProvider) System.Globalization.CultureInfo.InvariantCulture)), pozycje.Rows[index2]["VAT"] as string));
+                                    for (int index2 = 0; index2 < stawkiVAT.Rows.Count; ++index2)
                                     {
-                                        Decimal num9;
-                                        Decimal num10;
-                                        Decimal num12;
-                                        if (num7 == 0)
+                                        Decimal kwotaNetto;
+                                        Decimal kwotaBrutto;
+                                        Decimal kwotaVat;
+                                        if (paragon == 0)
                                         {
-                                            num9 = (Decimal) dataTable1.Rows[index2]["WN"];
-                                            num10 = (Decimal) dataTable1.Rows[index2]["WB"];
-                                            num12 = (Decimal) dataTable1.Rows[index2]["WB"] - (Decimal) dataTable1.Rows[index2]["WN"];
+                                            kwotaNetto = (Decimal) stawkiVAT.Rows[index2]["WN"];
+                                            kwotaBrutto = (Decimal) stawkiVAT.Rows[index2]["WB"];
+                                            kwotaVat = (Decimal) stawkiVAT.Rows[index2]["WB"] - (Decimal) stawkiVAT.Rows[index2]["WN"];
                                         }
                                         else
                                         {
-                                            num9 = (Decimal) dataTable1.Rows[index2]["WB"];
-                                            num10 = (Decimal) dataTable1.Rows[index2]["WN"];
-                                            num12 = (Decimal) dataTable1.Rows[index2]["WN"] - (Decimal) dataTable1.Rows[index2]["WB"];
+                                            kwotaNetto = (Decimal) stawkiVAT.Rows[index2]["WB"];
+                                            kwotaBrutto = (Decimal) stawkiVAT.Rows[index2]["WN"];
+                                            kwotaVat = (Decimal) stawkiVAT.Rows[index2]["WN"] - (Decimal) stawkiVAT.Rows[index2]["WB"];
                                         }
-                                        text.WriteLine(string.Format("V|{0}|{1}|{2}|{3}", (dataTable1.Rows[index2]["VAT"] as string), num9.ToString("0.00", (IFormatProvider) System.Globalization.CultureInfo.InvariantCulture), num12.ToString("0.00", (IFormatProvider) System.Globalization.CultureInfo.InvariantCulture), num10.ToString("0.00", (IFormatProvider) System.Globalization.CultureInfo.InvariantCulture)));
+                                        text.WriteLine(string.Format("V|{0}|{1}|{2}|{3}", (stawkiVAT.Rows[index2]["VAT"] as string), kwotaNetto.ToString("0.00", (IFormatProvider) System.Globalization.CultureInfo.InvariantCulture), kwotaVat.ToString("0.00", (IFormatProvider) System.Globalization.CultureInfo.InvariantCulture), kwotaBrutto.ToString("0.00", (IFormatProvider) System.Globalization.CultureInfo.InvariantCulture)));
                                     }
                                     this.progressBar.PerformStep();
                                     System.Windows.Forms.Application.DoEvents();
