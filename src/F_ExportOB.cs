@@ -173,7 +173,7 @@ namespace LorroRio
             // No documents in the month: the user is told and nothing is written.
             if (this.progressBar.Maximum == 0)
             {
-                int num4 = (int)MessageBox.Show("W wybranym okresie nie było żadnych dokumentów w wybranej jednostce", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show("W wybranym okresie nie było żadnych dokumentów w wybranej jednostce", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 this.btnGeneruj.Enabled = true;
             }
             else
@@ -318,27 +318,27 @@ namespace LorroRio
 
                             // SW, EE, TP, PP and TransBonu markers are read only for the CSHARP
                             // layout.
-                            if (Convert.ToByte(this.vatRecords.Tables[0].Rows[index]["SW"]) == (byte) 1)
+                            if (Convert.ToByte(this.vatRecords.Tables[0].Rows[index]["SW"]) == 1)
                             {
                                 RekordVAT.vatDokumentAtrybut vatDokumentAtrybut = new RekordVAT.vatDokumentAtrybut();
                                 vatDokumentAtrybut.symbol = "SW";
                                 atrybutyList.Add(vatDokumentAtrybut);
                             }
 
-                            if (Convert.ToByte(this.vatRecords.Tables[0].Rows[index]["EE"]) == (byte) 1)
+                            if (Convert.ToByte(this.vatRecords.Tables[0].Rows[index]["EE"]) == 1)
                             {
                                 RekordVAT.vatDokumentAtrybut vatDokumentAtrybut = new RekordVAT.vatDokumentAtrybut();
                                 vatDokumentAtrybut.symbol = "EE";
                                 atrybutyList.Add(vatDokumentAtrybut);
                             }
 
-                            if (Convert.ToByte(this.vatRecords.Tables[0].Rows[index]["TP"]) == (byte) 1)
+                            if (Convert.ToByte(this.vatRecords.Tables[0].Rows[index]["TP"]) == 1)
                             {
                                 RekordVAT.vatDokumentAtrybut vatDokumentAtrybut = new RekordVAT.vatDokumentAtrybut();
                                 vatDokumentAtrybut.symbol = "TP";
                                 atrybutyList.Add(vatDokumentAtrybut);
                             }
-                            if (Convert.ToByte(this.vatRecords.Tables[0].Rows[index]["PP"]) == (byte)1)
+                            if (Convert.ToByte(this.vatRecords.Tables[0].Rows[index]["PP"]) == 1)
                             {
                                 RekordVAT.vatDokumentAtrybut vatDokumentAtrybut = new RekordVAT.vatDokumentAtrybut();
                                 vatDokumentAtrybut.symbol = "MPP";
@@ -370,26 +370,26 @@ namespace LorroRio
                         // These markers are read for both layouts; the DELPHI query returns
                         // constant 0 for TransTroj and ProcCelna, so there they never add
                         // anything.
-                        if (Convert.ToByte(this.vatRecords.Tables[0].Rows[index]["TransTroj"]) == (byte) 1)
+                        if (Convert.ToByte(this.vatRecords.Tables[0].Rows[index]["TransTroj"]) == 1)
                         {
                             RekordVAT.vatDokumentAtrybut vatDokumentAtrybut = new RekordVAT.vatDokumentAtrybut();
                             vatDokumentAtrybut.symbol = "TT_D";
                             atrybutyList.Add(vatDokumentAtrybut);
                         }
-                        else if (Convert.ToByte(this.vatRecords.Tables[0].Rows[index]["TransTroj"]) == (byte) 2)
+                        else if (Convert.ToByte(this.vatRecords.Tables[0].Rows[index]["TransTroj"]) == 2)
                         {
                             RekordVAT.vatDokumentAtrybut vatDokumentAtrybut = new RekordVAT.vatDokumentAtrybut();
                             vatDokumentAtrybut.symbol = "TT_WNT";
                             atrybutyList.Add(vatDokumentAtrybut);
                         }
 
-                        if (Convert.ToByte(this.vatRecords.Tables[0].Rows[index]["ProcCelna"]) == (byte) 1)
+                        if (Convert.ToByte(this.vatRecords.Tables[0].Rows[index]["ProcCelna"]) == 1)
                         {
                             RekordVAT.vatDokumentAtrybut vatDokumentAtrybut = new RekordVAT.vatDokumentAtrybut();
                             vatDokumentAtrybut.symbol = "I_42";
                             atrybutyList.Add(vatDokumentAtrybut);
                         }
-                        else if (Convert.ToByte(this.vatRecords.Tables[0].Rows[index]["ProcCelna"]) == (byte) 2)
+                        else if (Convert.ToByte(this.vatRecords.Tables[0].Rows[index]["ProcCelna"]) == 2)
                         {
                             RekordVAT.vatDokumentAtrybut vatDokumentAtrybut = new RekordVAT.vatDokumentAtrybut();
                             vatDokumentAtrybut.symbol = "I_63";
@@ -435,12 +435,12 @@ namespace LorroRio
                         vatDokument.atrybuty = vatAtrybutLista;
                         dokumentList.Add(vatDokument);
                         DataRow dataRow = this.dtWynikEksportu.NewRow();
-                        dataRow["data_faktury"] = (object) (DateTime) this.vatRecords.Tables[0].Rows[index]["data_faktury"];
-                        dataRow["numer"] = (object) vatDokument.numer;
-                        dataRow["k_nazwa"] = (object) dokumentKontrahent.nazwa;
-                        dataRow["kwota_netto"] = (object) dokNetto;
-                        dataRow["kwota_brutto"] = (object) dokBrutto;
-                        dataRow["kwota_vat"] = (object) dokVat;
+                        dataRow["data_faktury"] = (DateTime) this.vatRecords.Tables[0].Rows[index]["data_faktury"];
+                        dataRow["numer"] = vatDokument.numer;
+                        dataRow["k_nazwa"] = dokumentKontrahent.nazwa;
+                        dataRow["kwota_netto"] = dokNetto;
+                        dataRow["kwota_brutto"] = dokBrutto;
+                        dataRow["kwota_vat"] = dokVat;
                         this.dtWynikEksportu.Rows.Add(dataRow);
                         // Grand totals; the summary dialog receives them as count, net, VAT,
                         // gross.
@@ -453,7 +453,7 @@ namespace LorroRio
                     }
 
                     rekordVat.dokument = dokumentList;
-                    string setting = this.formSettings.GetSettingValue((Form) this, "PathToXML", Path.GetDirectoryName(Application.ExecutablePath));
+                    string setting = this.formSettings.GetSettingValue(this, "PathToXML", Path.GetDirectoryName(Application.ExecutablePath));
                     this.dlgSave.InitialDirectory = setting;
                     this.dlgSave.FileName = string.Format("RejestrP88Obrot_{0}_{1}_{2}.xml", Convert.ToInt16(this.cbMagazyn.SelectedValue), this.cbMagazyn.Text, ((DateTime) this.dtpOkresSpr.Value).ToString("MM-yyyy"));
                     if (this.dlgSave.ShowDialog() == DialogResult.OK)
@@ -461,7 +461,7 @@ namespace LorroRio
                         // The chosen folder is stored only when it differs from the remembered
                         // one; both output formats share the "PathToXML" key.
                         if (setting != Path.GetDirectoryName(this.dlgSave.FileName))
-                            this.formSettings.SetSettingValue((Form)this, "PathToXML", Path.GetDirectoryName(this.dlgSave.FileName));
+                            this.formSettings.SetSettingValue(this, "PathToXML", Path.GetDirectoryName(this.dlgSave.FileName));
                         string path = this.dlgSave.FileName;
                         try
                         {
@@ -471,7 +471,7 @@ namespace LorroRio
                                 // An empty prefix with an empty namespace stops XmlSerializer from
                                 // adding the xsi and xsd declarations to the root element.
                                 namespaces.Add(string.Empty, string.Empty);
-                                new XmlSerializer(typeof(RekordVAT.vat)).Serialize((TextWriter)output, (object)rekordVat, namespaces);
+                                new XmlSerializer(typeof(RekordVAT.vat)).Serialize(output, rekordVat, namespaces);
                                 output.Flush();
                             }
                             // The summary is shown only after the file has been written; the
@@ -482,7 +482,7 @@ namespace LorroRio
                                 {
                                     using (F_PodgladDanych podgladDanych = new F_PodgladDanych(this.dtWynikEksportu))
                                     {
-                                        int num5 = (int)podgladDanych.ShowDialog();
+                                        podgladDanych.ShowDialog();
                                     }
                                 }
                             }
@@ -491,7 +491,7 @@ namespace LorroRio
                                 using (F_XMLView f_xmlView = new F_XMLView(path))
                                 {
                                     f_xmlView.WindowState = FormWindowState.Maximized;
-                                    int num4 = (int)f_xmlView.ShowDialog();
+                                    f_xmlView.ShowDialog();
                                 }
                             }
                         }
@@ -499,19 +499,19 @@ namespace LorroRio
                         {
                             // Serialization errors often carry the real cause in the inner
                             // exception, so its message is appended when present.
-                            int num6 = (int)MessageBox.Show("Błąd: " + ex.Message + (ex.InnerException != null ? ("\nOpis: " + ex.InnerException.Message) : string.Empty));
+                            MessageBox.Show("Błąd: " + ex.Message + (ex.InnerException != null ? ("\nOpis: " + ex.InnerException.Message) : string.Empty));
                         }
                     }
                 }
                 else
                 {
-                    string setting = this.formSettings.GetSettingValue((Form) this, "PathToXML", Path.GetDirectoryName(Application.ExecutablePath));
+                    string setting = this.formSettings.GetSettingValue(this, "PathToXML", Path.GetDirectoryName(Application.ExecutablePath));
                     this.dlgSave.InitialDirectory = setting;
                     this.dlgSave.FileName = string.Format("RejestrP88Obrot_{0}_{1}_{2}.txt", Convert.ToInt16(this.cbMagazyn.SelectedValue), this.cbMagazyn.Text, ((DateTime) this.dtpOkresSpr.Value).ToString("MM-yyyy"));
                     if (this.dlgSave.ShowDialog() == DialogResult.OK)
                     {
                         if (setting != Path.GetDirectoryName(this.dlgSave.FileName))
-                            this.formSettings.SetSettingValue((Form) this, "PathToXML", Path.GetDirectoryName(this.dlgSave.FileName));
+                            this.formSettings.SetSettingValue(this, "PathToXML", Path.GetDirectoryName(this.dlgSave.FileName));
                         string path = this.dlgSave.FileName;
                         try
                         {
@@ -549,9 +549,9 @@ namespace LorroRio
                                     // Amounts use the invariant culture with two decimals, so the
                                     // separator is always a dot regardless of the Windows regional
                                     // settings; "K" marks types containing "KOR", otherwise "F".
-                                    text.WriteLine(string.Format("N|{0}|{1}|{2}|{3:dd-MM-yyyy}|{4:dd-MM-yyyy}|{5}|{6}|{7}|{8}|{9}|{10}|{11}|{12}|{13}", (((string) this.vatRecords.Tables[0].Rows[index1]["Typ"]).ToUpper().Contains("KOR") ? "K" : "F"), ((paragon == 1) ? "B" : "N"), (this.vatRecords.Tables[0].Rows[index1]["numer"] as string), ((DateTime) this.vatRecords.Tables[0].Rows[index1]["data_faktury"]), ((DateTime) this.vatRecords.Tables[0].Rows[index1]["data_vat"]), (this.vatRecords.Tables[0].Rows[index1]["k_nip"] as string), (this.vatRecords.Tables[0].Rows[index1]["k_nazwa"] as string), (this.vatRecords.Tables[0].Rows[index1]["k_kraj"] as string), (this.vatRecords.Tables[0].Rows[index1]["k_kod_pocztowy"] as string) ?? string.Empty, (this.vatRecords.Tables[0].Rows[index1]["k_miasto"] as string), (this.vatRecords.Tables[0].Rows[index1]["k_ulica"] as string) ?? string.Empty, dokNetto.ToString("0.00", (IFormatProvider) System.Globalization.CultureInfo.InvariantCulture), ((Decimal) dokVat).ToString("0.00", (IFormatProvider) System.Globalization.CultureInfo.InvariantCulture), dokBrutto.ToString("0.00", (IFormatProvider) System.Globalization.CultureInfo.InvariantCulture)));
+                                    text.WriteLine(string.Format("N|{0}|{1}|{2}|{3:dd-MM-yyyy}|{4:dd-MM-yyyy}|{5}|{6}|{7}|{8}|{9}|{10}|{11}|{12}|{13}", (((string) this.vatRecords.Tables[0].Rows[index1]["Typ"]).ToUpper().Contains("KOR") ? "K" : "F"), ((paragon == 1) ? "B" : "N"), (this.vatRecords.Tables[0].Rows[index1]["numer"] as string), ((DateTime) this.vatRecords.Tables[0].Rows[index1]["data_faktury"]), ((DateTime) this.vatRecords.Tables[0].Rows[index1]["data_vat"]), (this.vatRecords.Tables[0].Rows[index1]["k_nip"] as string), (this.vatRecords.Tables[0].Rows[index1]["k_nazwa"] as string), (this.vatRecords.Tables[0].Rows[index1]["k_kraj"] as string), (this.vatRecords.Tables[0].Rows[index1]["k_kod_pocztowy"] as string) ?? string.Empty, (this.vatRecords.Tables[0].Rows[index1]["k_miasto"] as string), (this.vatRecords.Tables[0].Rows[index1]["k_ulica"] as string) ?? string.Empty, dokNetto.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture), dokVat.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture), dokBrutto.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)));
                                     for (int index2 = 0; index2 < pozycje.Rows.Count; ++index2)
-                                        text.WriteLine(string.Format("S|{0}|{1}|{2}|{3}|{4}|{5}|{6}|{7}|{8}", Convert.ToInt16(pozycje.Rows[index2]["WK"]), pozycje.Rows[index2]["Indeks"] as string, pozycje.Rows[index2]["Nazwa"] as string, pozycje.Rows[index2]["JM"] as string, Convert.ToInt16(pozycje.Rows[index2]["WskaznikZmiany"]), Convert.ToDecimal(pozycje.Rows[index2]["Ilosc"]).ToString("0.000", (IFormatProvider) System.Globalization.CultureInfo.InvariantCulture), (paragon == 1 ? Convert.ToDecimal(pozycje.Rows[index2]["CenaRB"]).ToString("0.00", (IFormatProvider) System.Globalization.CultureInfo.InvariantCulture) : Convert.ToDecimal(pozycje.Rows[index2]["CenaRN"]).ToString("0.00", (IFormatProvider) System.Globalization.CultureInfo.InvariantCulture)), (paragon == 1 ? Convert.ToDecimal(pozycje.Rows[index2]["WTB"]).ToString("0.00", (IFormatProvider) System.Globalization.CultureInfo.InvariantCulture) : Convert.ToDecimal(pozycje.Rows[index2]["WTN"]).ToString("0.00", (IFormatProvider) System.Globalization.CultureInfo.InvariantCulture)), pozycje.Rows[index2]["VAT"] as string));
+                                        text.WriteLine(string.Format("S|{0}|{1}|{2}|{3}|{4}|{5}|{6}|{7}|{8}", Convert.ToInt16(pozycje.Rows[index2]["WK"]), pozycje.Rows[index2]["Indeks"] as string, pozycje.Rows[index2]["Nazwa"] as string, pozycje.Rows[index2]["JM"] as string, Convert.ToInt16(pozycje.Rows[index2]["WskaznikZmiany"]), Convert.ToDecimal(pozycje.Rows[index2]["Ilosc"]).ToString("0.000", System.Globalization.CultureInfo.InvariantCulture), (paragon == 1 ? Convert.ToDecimal(pozycje.Rows[index2]["CenaRB"]).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture) : Convert.ToDecimal(pozycje.Rows[index2]["CenaRN"]).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)), (paragon == 1 ? Convert.ToDecimal(pozycje.Rows[index2]["WTB"]).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture) : Convert.ToDecimal(pozycje.Rows[index2]["WTN"]).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)), pozycje.Rows[index2]["VAT"] as string));
                                     for (int index2 = 0; index2 < stawkiVAT.Rows.Count; ++index2)
                                     {
                                         Decimal kwotaNetto;
@@ -569,7 +569,7 @@ namespace LorroRio
                                             kwotaBrutto = (Decimal) stawkiVAT.Rows[index2]["WN"];
                                             kwotaVat = (Decimal) stawkiVAT.Rows[index2]["WN"] - (Decimal) stawkiVAT.Rows[index2]["WB"];
                                         }
-                                        text.WriteLine(string.Format("V|{0}|{1}|{2}|{3}", (stawkiVAT.Rows[index2]["VAT"] as string), kwotaNetto.ToString("0.00", (IFormatProvider) System.Globalization.CultureInfo.InvariantCulture), kwotaVat.ToString("0.00", (IFormatProvider) System.Globalization.CultureInfo.InvariantCulture), kwotaBrutto.ToString("0.00", (IFormatProvider) System.Globalization.CultureInfo.InvariantCulture)));
+                                        text.WriteLine(string.Format("V|{0}|{1}|{2}|{3}", (stawkiVAT.Rows[index2]["VAT"] as string), kwotaNetto.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture), kwotaVat.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture), kwotaBrutto.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)));
                                     }
                                     this.progressBar.PerformStep();
                                     System.Windows.Forms.Application.DoEvents();
@@ -578,7 +578,7 @@ namespace LorroRio
                         }
                         catch (Exception ex)
                         {
-                            int num4 = (int) MessageBox.Show("Błąd: " + ex.Message);
+                            MessageBox.Show("Błąd: " + ex.Message);
                         }
                     }
                 }
@@ -601,7 +601,7 @@ namespace LorroRio
         {
             if (this.cbMagazyn.SelectedItem == null)
             {
-                int num = (int)MessageBox.Show("Nie wybrano prawidłowo jednostki", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show("Nie wybrano prawidłowo jednostki", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
             else
                 this.GenerateRegistersVAT();
