@@ -61,10 +61,10 @@ namespace LorroRio
             this.tb54 = new gnCommonControls.gnTextBoxCtrl();
             this.lbl54 = new System.Windows.Forms.Label();
             this.tb53 = new gnCommonControls.gnTextBoxCtrl();
-            this.label3 = new System.Windows.Forms.Label();
-            this.gnTextBoxCtrl4 = new gnCommonControls.gnTextBoxCtrl();
-            this.lbl52 = new System.Windows.Forms.Label();
+            this.lbl53 = new System.Windows.Forms.Label();
             this.tb52 = new gnCommonControls.gnTextBoxCtrl();
+            this.lbl52 = new System.Windows.Forms.Label();
+            this.tb51 = new gnCommonControls.gnTextBoxCtrl();
             this.lbl51 = new System.Windows.Forms.Label();
             this.gbGrupyVAT = new System.Windows.Forms.GroupBox();
             this.tbZ5 = new gnCommonControls.gnTextBoxCtrl();
@@ -82,7 +82,7 @@ namespace LorroRio
             this.lblPokazJednostki = new System.Windows.Forms.Label();
             this.tabPgCZ = new System.Windows.Forms.TabPage();
             this.tbPominRejestry = new gnCommonControls.gnTextBoxCtrl();
-            this.label1 = new System.Windows.Forms.Label();
+            this.lblPominRejestry = new System.Windows.Forms.Label();
             this.tbWybraneRejestry = new gnCommonControls.gnTextBoxCtrl();
             this.lblWybraneRejestry = new System.Windows.Forms.Label();
             this.toolTip = new System.Windows.Forms.ToolTip(this.components);
@@ -358,10 +358,10 @@ namespace LorroRio
             this.bdRejestryVATZakup.Controls.Add(this.tb54);
             this.bdRejestryVATZakup.Controls.Add(this.lbl54);
             this.bdRejestryVATZakup.Controls.Add(this.tb53);
-            this.bdRejestryVATZakup.Controls.Add(this.label3);
-            this.bdRejestryVATZakup.Controls.Add(this.gnTextBoxCtrl4);
-            this.bdRejestryVATZakup.Controls.Add(this.lbl52);
+            this.bdRejestryVATZakup.Controls.Add(this.lbl53);
             this.bdRejestryVATZakup.Controls.Add(this.tb52);
+            this.bdRejestryVATZakup.Controls.Add(this.lbl52);
+            this.bdRejestryVATZakup.Controls.Add(this.tb51);
             this.bdRejestryVATZakup.Controls.Add(this.lbl51);
             this.bdRejestryVATZakup.Location = new System.Drawing.Point(8, 127);
             this.bdRejestryVATZakup.Name = "bdRejestryVATZakup";
@@ -592,26 +592,26 @@ namespace LorroRio
             this.tb53.Tag = "53";
             this.toolTip.SetToolTip(this.tb53, "53 - Zakupy ST powyżej 15000 zł (korekta 5 letnia) ");
             // 
-            // label3
+            // lbl53
             // 
-            this.label3.AutoSize = true;
-            this.label3.Location = new System.Drawing.Point(6, 86);
-            this.label3.Name = "label3";
-            this.label3.Size = new System.Drawing.Size(24, 17);
-            this.label3.TabIndex = 4;
-            this.label3.Text = "53";
+            this.lbl53.AutoSize = true;
+            this.lbl53.Location = new System.Drawing.Point(6, 86);
+            this.lbl53.Name = "lbl53";
+            this.lbl53.Size = new System.Drawing.Size(24, 17);
+            this.lbl53.TabIndex = 4;
+            this.lbl53.Text = "53";
             // 
-            // gnTextBoxCtrl4
+            // tb52
             // 
-            this.gnTextBoxCtrl4.FocusedBackColor = System.Drawing.Color.LemonChiffon;
-            this.gnTextBoxCtrl4.FocusedForeColor = System.Drawing.Color.Black;
-            this.gnTextBoxCtrl4.Location = new System.Drawing.Point(123, 54);
-            this.gnTextBoxCtrl4.MaxLength = 100;
-            this.gnTextBoxCtrl4.Name = "gnTextBoxCtrl4";
-            this.gnTextBoxCtrl4.Size = new System.Drawing.Size(200, 23);
-            this.gnTextBoxCtrl4.TabIndex = 3;
-            this.gnTextBoxCtrl4.Tag = "52";
-            this.toolTip.SetToolTip(this.gnTextBoxCtrl4, "52 - Zakupy ST do 15000 zł , np 3");
+            this.tb52.FocusedBackColor = System.Drawing.Color.LemonChiffon;
+            this.tb52.FocusedForeColor = System.Drawing.Color.Black;
+            this.tb52.Location = new System.Drawing.Point(123, 54);
+            this.tb52.MaxLength = 100;
+            this.tb52.Name = "tb52";
+            this.tb52.Size = new System.Drawing.Size(200, 23);
+            this.tb52.TabIndex = 3;
+            this.tb52.Tag = "52";
+            this.toolTip.SetToolTip(this.tb52, "52 - Zakupy ST do 15000 zł , np 3");
             // 
             // lbl52
             // 
@@ -622,17 +622,17 @@ namespace LorroRio
             this.lbl52.TabIndex = 2;
             this.lbl52.Text = "52";
             // 
-            // tb52
+            // tb51
             // 
-            this.tb52.FocusedBackColor = System.Drawing.Color.LemonChiffon;
-            this.tb52.FocusedForeColor = System.Drawing.Color.Black;
-            this.tb52.Location = new System.Drawing.Point(123, 25);
-            this.tb52.MaxLength = 100;
-            this.tb52.Name = "tb52";
-            this.tb52.Size = new System.Drawing.Size(200, 23);
-            this.tb52.TabIndex = 1;
-            this.tb52.Tag = "51";
-            this.toolTip.SetToolTip(this.tb52, "51 - Zakupy pozostałe  np. 2");
+            this.tb51.FocusedBackColor = System.Drawing.Color.LemonChiffon;
+            this.tb51.FocusedForeColor = System.Drawing.Color.Black;
+            this.tb51.Location = new System.Drawing.Point(123, 25);
+            this.tb51.MaxLength = 100;
+            this.tb51.Name = "tb51";
+            this.tb51.Size = new System.Drawing.Size(200, 23);
+            this.tb51.TabIndex = 1;
+            this.tb51.Tag = "51";
+            this.toolTip.SetToolTip(this.tb51, "51 - Zakupy pozostałe  np. 2");
             // 
             // lbl51
             // 
@@ -809,7 +809,7 @@ namespace LorroRio
             // tabPgCZ
             // 
             this.tabPgCZ.Controls.Add(this.tbPominRejestry);
-            this.tabPgCZ.Controls.Add(this.label1);
+            this.tabPgCZ.Controls.Add(this.lblPominRejestry);
             this.tabPgCZ.Controls.Add(this.lblWybraneRejestry);
             this.tabPgCZ.Controls.Add(this.tbWybraneRejestry);
             this.tabPgCZ.Location = new System.Drawing.Point(4, 25);
@@ -834,14 +834,14 @@ namespace LorroRio
             this.toolTip.SetToolTip(this.tbPominRejestry, "Wpisz numery rejestrów, które mają zostać pominięte, np. 11-15, 23 lub zostaw pust" +
         "e, gdy nic nie trzeba pomijać");
             // 
-            // label1
+            // lblPominRejestry
             // 
-            this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(9, 55);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(155, 17);
-            this.label1.TabIndex = 8;
-            this.label1.Text = "Pomiń wybrane rejestry";
+            this.lblPominRejestry.AutoSize = true;
+            this.lblPominRejestry.Location = new System.Drawing.Point(9, 55);
+            this.lblPominRejestry.Name = "lblPominRejestry";
+            this.lblPominRejestry.Size = new System.Drawing.Size(155, 17);
+            this.lblPominRejestry.TabIndex = 8;
+            this.lblPominRejestry.Text = "Pomiń wybrane rejestry";
             // 
             // tbWybraneRejestry
             // 
@@ -973,10 +973,10 @@ namespace LorroRio
         private gnCommonControls.gnTextBoxCtrl tb54;
         private System.Windows.Forms.Label lbl54;
         private gnCommonControls.gnTextBoxCtrl tb53;
-        private System.Windows.Forms.Label label3;
-        private gnCommonControls.gnTextBoxCtrl gnTextBoxCtrl4;
-        private System.Windows.Forms.Label lbl52;
+        private System.Windows.Forms.Label lbl53;
         private gnCommonControls.gnTextBoxCtrl tb52;
+        private System.Windows.Forms.Label lbl52;
+        private gnCommonControls.gnTextBoxCtrl tb51;
         private System.Windows.Forms.Label lbl51;
         private System.Windows.Forms.GroupBox gbGrupyVAT;
         private gnCommonControls.gnTextBoxCtrl tbZ5;
@@ -1010,7 +1010,7 @@ namespace LorroRio
         private System.Windows.Forms.Label lblPokazJednostki;
         private System.Windows.Forms.TabPage tabPgCZ;
         private gnCommonControls.gnTextBoxCtrl tbPominRejestry;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label lblPominRejestry;
         private gnCommonControls.gnTextBoxCtrl tbWybraneRejestry;
         private System.Windows.Forms.Label lblWybraneRejestry;
         private System.Windows.Forms.Panel panNazwaFirmy;
