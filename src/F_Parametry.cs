@@ -28,7 +28,7 @@ namespace LorroRio
                 if (c is GroupBox)
                     foreach (Control cInGB in c.Controls)
                         if (cInGB is gnCommonControls.gnTextBoxCtrl && cInGB.Tag != null)
-                            ((gnCommonControls.gnTextBoxCtrl)cInGB).Text = formSettings.GetUsersVarsText(lanroVio.CommonInfo.ModuleName, lanroVio.CommonInfo.LoginName, "RENRONEX-FK -> Rekord", Convert.ToString(((gnCommonControls.gnTextBoxCtrl)cInGB).Tag), lanroVio.CommonInfo.ConnectionString, String.Empty);
+                            cInGB.Text = formSettings.GetUsersVarsText(lanroVio.CommonInfo.ModuleName, lanroVio.CommonInfo.LoginName, "RENRONEX-FK -> Rekord", Convert.ToString(cInGB.Tag), lanroVio.CommonInfo.ConnectionString, String.Empty);
 
             this.tbJednMag.Text = formSettings.GetUsersVarsText(lanroVio.CommonInfo.ModuleName, lanroVio.CommonInfo.LoginName, "RENRONEX-OB -> Rekord", Convert.ToString(tbJednMag.Tag), lanroVio.CommonInfo.ConnectionString, String.Empty);
             this.tbWybraneRejestry.Text = formSettings.GetUsersVarsText(lanroVio.CommonInfo.ModuleName, lanroVio.CommonInfo.LoginName, "Eksport Czynsze", "Wybrane rejestry", lanroVio.CommonInfo.ConnectionString, String.Empty);
@@ -45,7 +45,7 @@ namespace LorroRio
                 if (c is GroupBox)
                     foreach (Control cInGB in c.Controls)
                         if (cInGB is gnCommonControls.gnTextBoxCtrl && cInGB.Tag != null)
-                            formSettings.SetUsersVarsText(lanroVio.CommonInfo.ModuleName, lanroVio.CommonInfo.LoginName, "RENRONEX-FK -> Rekord", Convert.ToString(((gnCommonControls.gnTextBoxCtrl)cInGB).Tag), lanroVio.CommonInfo.ConnectionString, ((gnCommonControls.gnTextBoxCtrl)cInGB).Text);
+                            formSettings.SetUsersVarsText(lanroVio.CommonInfo.ModuleName, lanroVio.CommonInfo.LoginName, "RENRONEX-FK -> Rekord", Convert.ToString(cInGB.Tag), lanroVio.CommonInfo.ConnectionString, cInGB.Text);
 
             formSettings.SetUsersVarsText(lanroVio.CommonInfo.ModuleName, lanroVio.CommonInfo.LoginName, "RENRONEX-OB -> Rekord", Convert.ToString(tbJednMag.Tag), lanroVio.CommonInfo.ConnectionString, tbJednMag.Text);
             formSettings.SetUsersVarsText(lanroVio.CommonInfo.ModuleName, lanroVio.CommonInfo.LoginName, "Eksport Czynsze", "Wybrane rejestry", lanroVio.CommonInfo.ConnectionString, tbWybraneRejestry.Text);
