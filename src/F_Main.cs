@@ -81,7 +81,7 @@ namespace LorroRio
         {
             LockControls(true);
             this.Text += " wersja " + lanroVio.CommonInfo.AppVersion;
-            var versionAtr = Assembly.GetExecutingAssembly().GetCustomAttributes(typeof(AssemblyProductAttribute), false);
+            var productAtr = Assembly.GetExecutingAssembly().GetCustomAttributes(typeof(AssemblyProductAttribute), false);
 
             using (lanroVio.F_Login f = new lanroVio.F_Login())
             {
@@ -102,7 +102,7 @@ namespace LorroRio
                     lanroVio.CommonInfo.ConnectionString = f.ConnString;
                     // The first AssemblyProductAttribute of this assembly is taken, upper-cased,
                     // as the module name. An assembly without that attribute would throw here.
-                    lanroVio.CommonInfo.ModuleName = ((AssemblyProductAttribute)versionAtr[0]).Product.ToUpper();
+                    lanroVio.CommonInfo.ModuleName = ((AssemblyProductAttribute)productAtr[0]).Product.ToUpper();
                 }
 
                 // Only "A" and "S" grant Admin and Serwis. Any other code, including null, falls
