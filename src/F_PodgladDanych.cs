@@ -79,7 +79,7 @@ namespace LorroRio
 			// Opens 20 pixels right of and below this form's top-left corner.
 			filterBuilder.Location = new System.Drawing.Point(base.Location.X + 20, base.Location.Y + 20);
 			filterBuilder.ShowDialog();
-			dvTable.RowFilter = filterBuilder.GetFiter();
+			dvTable.RowFilter = filterBuilder.GetFilter();
 			filterBuilder.Dispose();
 		}
 
