@@ -122,8 +122,7 @@ namespace lanroVio
         #region Fields
 
         /// <summary>
-        /// Never assigned in the shown code, so the Dispose check below leaves it alone while it
-        /// stays null.
+        /// Never assigned, so the Dispose check below leaves it alone while it stays null.
         /// </summary>
         private IContainer components;
         private Panel panTop;

@@ -12,7 +12,7 @@ using Xunit;
 namespace LorroRio.Tests
 {
     /// <summary>
-    /// Answers the modal windows a job opens, one step each, in the order they appear: a timer on
+    /// Answers the modal windows a test opens, one step each, in the order they appear: a timer on
     /// the UI thread finds the newest modal window and hands it to the next step.
     /// </summary>
     sealed class DialogScript : IDisposable
